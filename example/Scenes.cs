@@ -99,6 +99,11 @@ public static class Scenes
         }
         Label("Timer", 0, 4).gameObject.AddComponent<timer>();
         Make("Health Bar", 0, 3).AddComponent<updateHpBar>();
+        // Walking into the heal gives Player 2 back some of the bar.
+        GameObject heal = Make("Heal", 7, -3);
+        heal.AddComponent<BoxCollider>();
+        damage healing = heal.AddComponent<damage>();
+        healing.threat = "Player 2";
         SceneChange change = Make("Scene Change", 0, 0).AddComponent<SceneChange>();
         change.char1 = one.name;
         change.char2 = two.name;
@@ -136,6 +141,12 @@ public static class Scenes
         controller.whatIsGround = new LayerMask { value = 1 << GroundLayer };
 
         me.AddComponent<PlayerHealth>();
+        HealthBar bar = me.AddComponent<HealthBar>();
+        GameObject image = new GameObject(tag + " Bar");
+        image.AddComponent<RectTransform>().position = new Vector3(-6 * side, 3.5f);
+        bar.currentHealthBar = image.AddComponent<Image>();
+        bar.RatioText = Label(tag + " Ratio", -6 * side, 3);
+        me.AddComponent<BoxCollider>();
 
         // The projectile is kept out of the scene until Ranged_Fire makes a copy of it.
         GameObject projectile = new GameObject(tag + " Projectile");
@@ -146,6 +157,10 @@ public static class Scenes
         CheckIfHit check = projectile.AddComponent<CheckIfHit>();
         check.enemy = enemy + " Character";
         check.objectsName = "Projectile";
+        projectile.AddComponent<BoxCollider>();
+        damage hurt = projectile.AddComponent<damage>();
+        hurt.isDamaging = true;
+        hurt.threat = enemy;
 
         Ranged_Fire fire = me.AddComponent<Ranged_Fire>();
         fire.fireKey = range;

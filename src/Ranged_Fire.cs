@@ -33,9 +33,7 @@ public class Ranged_Fire : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Checks whether "Player 1 Character" is grounded no matter which player owns this
-        // component.
-        if (Input.GetKeyDown(fireKey) && GameObject.Find("Player 1 Character").GetComponent<PlayerController>().isGrounded) //check keypress and confirm the char being checked is using this class and is grounded
+        if (Input.GetKeyDown(fireKey) && Character_Location.GetComponent<PlayerController>().isGrounded) //check keypress and confirm the char being checked is using this class and is grounded
         {
             //finds the trajectory of the bullet for raycast purposes
             Vector3 fire = new Vector3(firePoint.position.x, firePoint.position.y, firePoint.position.z);

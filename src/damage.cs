@@ -10,9 +10,9 @@ public class damage : MonoBehaviour {
 
 	
     /// <summary>
-    /// Takes a 3D Collider and is private, so only code in this class calls it.
+    /// The engine calls this when a 3D collider comes in.
     /// </summary>
-    private void HitCollider(Collider col) // nom nom nom, Collision code checks if the collision is a player with the tag of the character and the source with the tag of the object
+    private void OnTriggerEnter(Collider col) // nom nom nom, Collision code checks if the collision is a player with the tag of the character and the source with the tag of the object
     {
         if(col.tag == threat) //checking if current threat
         {

@@ -14,12 +14,11 @@ public class timer : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Keeps counting while the value is 0 or more, so it stops at a small negative number that
-        // "f0" can display as "-0".
+        // Keeps counting while the value is 0 or more; the text stops at "0".
         if (myTimerThing >= 0)
         {
             myTimerThing -= Time.deltaTime;
-            timerText.text = myTimerThing.ToString("f0");
+            timerText.text = Mathf.Max(myTimerThing, 0).ToString("f0");
         }
     }
 }

@@ -134,6 +134,40 @@ public class GameTests
         Game.Start("Battlefield");
         Assert.Contains("Timer (0, 4) \"50\"", Game.Play("599"));
         Assert.Equal(1 - 600 * 0.00019721f, GameObject.Find("Health Bar").transform.localScale.x, 4);
+        Assert.Contains("Timer (0, 4) \"0\"", Game.Play("3060"));
+    }
+
+    [Fact]
+    public void ShotsAndTheHealMoveTheEnemysBarBetweenEmptyAndFull()
+    {
+        Game.Start("Battlefield");
+        Game.Play("H");
+        Assert.Contains("Player 2 Bar (6, 3.5) scale 0.9\n  Player 2 Ratio (6, 3) \"90%\"\n", Game.Play("60"));
+        Assert.Contains("Player 2 Ratio (6, 3) \"100%\"\n", Game.Play("RightArrow 40"));
+        Game.Play("LeftArrow 20");
+        Assert.Contains("Player 2 Ratio (6, 3) \"100%\"\n", Game.Play("RightArrow 20"));
+        Game.Play("300");
+        for (int shot = 0; shot < 11; shot++)
+        {
+            Game.Play("H");
+            Game.Play("310");
+        }
+        Assert.Contains("Player 2 Bar (6, 3.5) scale 0\n  Player 2 Ratio (6, 3) \"0%\"\n", Game.Screen());
+    }
+
+    [Fact]
+    public void EachFighterFiresOnlyWhenItIsOnTheGround()
+    {
+        Game.Start("Battlefield");
+        Game.Play("UpArrow");
+        Game.Play("10");
+        Game.Play("L");
+        Assert.Null(GameObject.Find("Player 2 Projectile(Clone)"));
+        Game.Play("130");
+        Game.Play("W");
+        Game.Play("10");
+        Game.Play("L");
+        Assert.NotNull(GameObject.Find("Player 2 Projectile(Clone)"));
     }
 
     [Fact]

@@ -58,6 +58,14 @@ namespace UnityEngine
         }
     }
 
+    public static class Mathf
+    {
+        public static float Max(float a, float b)
+        {
+            return Math.Max(a, b);
+        }
+    }
+
     public struct Quaternion
     {
         public static Quaternion identity = new Quaternion();
