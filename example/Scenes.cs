@@ -54,7 +54,7 @@ public static class Scenes
         cursor.text = Make("Info Text", 3, -2.5f);
         Look(cursor.text, "info");
         GameObject music = Make("Menu Music", 0, 0);
-        music.AddComponent<AudioSource>().clip = new AudioClip { name = "menu", length = 180 };
+        music.AddComponent<AudioSource>().clip = new AudioClip { length = 180 };
         music.AddComponent<MusicToggle>();
         GameObject on = Make("Music On", 5, -4);
         Look(on, "music on");
@@ -187,7 +187,7 @@ public static class Scenes
         Make("Reset", 0, 0).AddComponent<ResetGame>();
         // The clip lasts as long as Zoom moves the camera in.
         GameObject music = Make("Winner Music", 0, 0);
-        music.AddComponent<AudioSource>().clip = new AudioClip { name = "winner", length = 28 };
+        music.AddComponent<AudioSource>().clip = new AudioClip { length = 28 };
         music.AddComponent<TransferScene>();
         GameObject camera = Make("Main Camera", 0, 0);
         camera.transform.localPosition = new Vector3(0, 0, -10);
