@@ -16,8 +16,7 @@ public class CursorMovement : MonoBehaviour
     private bool display;
 
     /// <summary>
-    /// Unused here; the positions are set directly in the branches below and must stay in step with
-    /// this order.
+    /// The cursor's y position for each location, top to bottom.
     /// </summary>
     float[] yCords = { -1f, -2.5f, -4f };
 
@@ -66,15 +65,15 @@ public class CursorMovement : MonoBehaviour
         Vector3 temp = transform.position;
         if (location == 0)
         {
-            temp.y = -1;
+            temp.y = yCords[0];
         }
         else if (location == 1)
         {
-            temp.y = -2.5f;
+            temp.y = yCords[1];
         }
         else
         {
-            temp.y = -4;
+            temp.y = yCords[2];
         }
         transform.position = temp;
 
