@@ -36,9 +36,8 @@ public class Ranged_Fire : MonoBehaviour {
         if (Input.GetKeyDown(fireKey) && Character_Location.GetComponent<PlayerController>().isGrounded) //check keypress and confirm the char being checked is using this class and is grounded
         {
             //finds the trajectory of the bullet for raycast purposes
-            Vector3 fire = new Vector3(firePoint.position.x, firePoint.position.y, firePoint.position.z);
-            Vector3 characterLoc = new Vector3(Character_Location.position.x, Character_Location.position.y, Character_Location.position.z);
-            Vector3 bulletTrajectory = fire - characterLoc;
+            Vector3 fire = firePoint.position;
+            Vector3 bulletTrajectory = fire - Character_Location.position;
             // With projectilesAllowed at 1, a new shot is refused until the current projectile
             // despawns.
             if (projectilesOnScreen < projectilesAllowed) // if there are less projectiles on screen then the limit, spawn the bullet
