@@ -20,9 +20,8 @@ public class PlayerHealth : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Once health reaches exactly 0 no further hits apply; with 5-point hits from 100 it lands
-        // exactly on 0.
-        if (currentHealth != 0) //check if player is dead.
+        // Once health reaches 0 or below no further hits apply.
+        if (currentHealth > 0) //check if player is dead.
         {
             if (enemyPunch.GetComponent<CheckIfHit>().attackLanded) //check for collision of a punch
             {

@@ -54,9 +54,8 @@ public class Ranged_Fire : MonoBehaviour {
             }
             
         }
-        // Only moves the projectile while exactly one is live; if projectilesAllowed is raised
-        // above 1, projectiles stop moving at counts other than 1.
-        if (projectilesOnScreen == 1) // if there is anything on the map then check the size of transform
+        // Moves the oldest live projectile; the next one moves once it despawns.
+        if (projectilesOnScreen >= 1) // if there is anything on the map then check the size of transform
         {
             //fire the projectile in the transformified game object
             GameObject currentProj = Projectiles[0];
